@@ -829,7 +829,7 @@ namespace MySmsSdk
             int index = 0;
             while (index < destination.Length)
             {
-                IntPtr ptr2 = new IntPtr(ptr.ToInt32() + (index * length));
+                IntPtr ptr2 = new IntPtr(ptr.ToInt64() + (index * length));
                 // fDeleteOld is false because the memory is freshly allocated and holds no earlier
                 // structure to release.
                 Marshal.StructureToPtr(destination[index], ptr2, false);
@@ -841,7 +841,7 @@ namespace MySmsSdk
             int index1 = 0;
             while (index1 < destination.Length)
             {
-                IntPtr ptr3 = new IntPtr(ptr.ToInt32() + (index1 * length));
+                IntPtr ptr3 = new IntPtr(ptr.ToInt64() + (index1 * length));
                 destination[index1] = (include.SmsSend)Marshal.PtrToStructure(ptr3, typeof(include.SmsSend));
                 index1++;
             }
@@ -905,7 +905,7 @@ namespace MySmsSdk
             int index = 0;
             while (index < destination.Length)
             {
-                IntPtr ptr2 = new IntPtr(ptr.ToInt32() + (index * length));
+                IntPtr ptr2 = new IntPtr(ptr.ToInt64() + (index * length));
                 Marshal.StructureToPtr(destination[index], ptr2, false);
                 index++;
             }
@@ -913,7 +913,7 @@ namespace MySmsSdk
             int index1 = 0;
             while (index1 < destination.Length)
             {
-                IntPtr ptr3 = new IntPtr(ptr.ToInt32() + (index1 * length));
+                IntPtr ptr3 = new IntPtr(ptr.ToInt64() + (index1 * length));
                 destination[index1] = (include.SmsSend2)Marshal.PtrToStructure(ptr3, typeof(include.SmsSend2));
                 index1++;
             }
@@ -974,7 +974,7 @@ namespace MySmsSdk
             int index = 0;
             while (index < destination.Length)
             {
-                IntPtr ptr2 = new IntPtr(ptr.ToInt32() + (index * length));
+                IntPtr ptr2 = new IntPtr(ptr.ToInt64() + (index * length));
                 Marshal.StructureToPtr(destination[index], ptr2, false);
                 index++;
             }
@@ -982,7 +982,7 @@ namespace MySmsSdk
             int index1 = 0;
             while (index1 < destination.Length)
             {
-                IntPtr ptr3 = new IntPtr(ptr.ToInt32() + (index1 * length));
+                IntPtr ptr3 = new IntPtr(ptr.ToInt64() + (index1 * length));
                 destination[index1] = (include.SmsSend3)Marshal.PtrToStructure(ptr3, typeof(include.SmsSend3));
                 index1++;
             }
