@@ -1,6 +1,5 @@
 namespace MySmsSdk.Tests
 {
-    using System;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -8,8 +7,7 @@ namespace MySmsSdk.Tests
     using Xunit;
 
     /// <summary>
-    /// Drives the main window as a user does; the stand-in keeps its state for the process, so
-    /// the tests run one at a time.
+    /// Drives the main window as a user does, one job or error branch a test.
     /// </summary>
     public class MySmsSdkTests
     {

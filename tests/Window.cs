@@ -92,6 +92,7 @@ namespace MySmsSdk.Tests
             {
                 this.Form.Dispose();
             }
+            Directory.Delete(this.Folder, true);
         }
     }
 }
