@@ -75,15 +75,21 @@ static int parse_account(const char *line, Account *a)
     return 1;
 }
 
-/* The book line of the connected account, with the account in a; -1 when there is none. */
+/* The book line of the account with this corp ID and login name, with the account in a; -1 when
+ * there is none. */
+static int find_account(const char *corp, const char *name, Account *a)
+{
+    for (int i = 0; i < book_lines; i++)
+        if (parse_account(book[i], a) && !strcmp(a->corp, corp) && !strcmp(a->name, name))
+            return i;
+    return -1;
+}
+
 static int connected_account(Account *a)
 {
     if (!connected || load_book() < 0)
         return -1;
-    for (int i = 0; i < book_lines; i++)
-        if (parse_account(book[i], a) && !strcmp(a->corp, connected_corp) && !strcmp(a->name, connected_name))
-            return i;
-    return -1;
+    return find_account(connected_corp, connected_name, a);
 }
 
 static void store_account(int line, const Account *a)
@@ -204,14 +210,12 @@ int Sms_Connect(const char *pServer, int lCorpID, const char *pLoginName, const 
     if (load_book() < 0)
         return -1;
     snprintf(connected_corp, sizeof connected_corp, "%d", lCorpID);
-    for (int i = 0; i < book_lines; i++)
-        if (parse_account(book[i], &a) && !strcmp(a.corp, connected_corp) && !strcmp(a.name, pLoginName) && !strcmp(a.passwd, pPasswd)) {
-            snprintf(connected_name, sizeof connected_name, "%s", pLoginName);
-            through_gateway = use_gateway;
-            connected = 1;
-            return 0;
-        }
-    return -3;
+    if (find_account(connected_corp, pLoginName, &a) < 0 || strcmp(a.passwd, pPasswd) != 0)
+        return -3;
+    snprintf(connected_name, sizeof connected_name, "%s", pLoginName);
+    through_gateway = use_gateway;
+    connected = 1;
+    return 0;
 }
 
 void Sms_DisConnect(void)
