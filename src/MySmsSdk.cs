@@ -734,16 +734,19 @@ namespace MySmsSdk
                         include.Sms_UseGateway(1);
                     }
                     string pServer = this.pServer.Text;
-                    // Convert.ToInt32 throws FormatException on non-numeric text and
-                    // OverflowException on values outside the int range, and nothing here catches
-                    // either.
-                    int lCorpID = Convert.ToInt32(this.lCorpID.Text);
+                    // An ID that is not an int only prompts, as the empty fields above do, instead
+                    // of throwing out of the handler and ending the program.
+                    if (!int.TryParse(this.lCorpID.Text, out int lCorpID))
+                    {
+                        MessageBox.Show("请输入正确的企业ID！！");
+                        return;
+                    }
                     string pLoginName = this.pLoginName.Text;
                     string pPasswd = this.pPasswd.Text;
                     int lTimerOut = 15;
-                    // FindWindow returns IntPtr.Zero when no top-level window has this title, and
-                    // that zero is passed on to Sms_Connect as the handle.
-                    IntPtr lHandle = include.FindWindow(null, "测试");
+                    // The window is looked up by this form's own title, so the SDK gets this form
+                    // to notify.
+                    IntPtr lHandle = include.FindWindow(null, this.Text);
                     int lRet = include.Sms_Connect(pServer, lCorpID, pLoginName, pPasswd, lTimerOut, lHandle);
                     string str7 = "";
                     switch (lRet)
@@ -1028,9 +1031,13 @@ namespace MySmsSdk
         private void button1_Click(object sender, EventArgs e)
         {
             string text = this.tbx.Text;
-            // Convert.ToInt32 throws on empty or non-numeric input, so the ID box must hold an
-            // integer before the status call.
-            int lSmsID = include.Sms_Status(Convert.ToInt32(text));
+            // An empty or non-numeric ID only prompts instead of throwing out of the handler.
+            if (!int.TryParse(text, out int num))
+            {
+                MessageBox.Show("请输入正确的短信ID！！");
+                return;
+            }
+            int lSmsID = include.Sms_Status(num);
             string str2 = "";
             // A non-negative result is a status value and is shown raw; negative values are error
             // codes.

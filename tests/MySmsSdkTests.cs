@@ -63,6 +63,8 @@ namespace MySmsSdk.Tests
                 Assert.Equal("请输入用户名和密码！", window.LogIn("", ""));
                 Assert.Equal("请输入用户名！！", window.LogIn("", "demo123"));
                 Assert.Equal("请输入密码！！", window.LogIn("demo", ""));
+                window.Type("lCorpID", "");
+                Assert.Equal("请输入正确的企业ID！！", window.LogIn());
                 Assert.Equal("连接", window.Get<Button>("LinkUp").Text);
                 Assert.Equal("未登陆！！！", window.Get<Label>("SmsCount").Text);
             }
@@ -198,6 +200,8 @@ namespace MySmsSdk.Tests
                 Assert.Equal("发送成功！！返回值：1", window.Click("button1"));
                 window.Type("tbx", "99");
                 Assert.Equal("错误信息！找不到此短信!!检查你的短信ID！！", window.Click("button1"));
+                window.Type("tbx", "");
+                Assert.Equal("请输入正确的短信ID！！", window.Click("button1"));
             }
         }
 

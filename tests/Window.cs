@@ -65,8 +65,15 @@ namespace MySmsSdk.Tests
                 }
             };
             timer.Start();
-            button.PerformClick();
-            timer.Dispose();
+            try
+            {
+                button.PerformClick();
+            }
+            finally
+            {
+                // A handler that throws must not leave the timer closing later tests' boxes.
+                timer.Dispose();
+            }
             return string.Join("\n", shown);
         }
 
