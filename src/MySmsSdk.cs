@@ -13,7 +13,6 @@ namespace MySmsSdk
     /// </summary>
     public class MySmsSdk : Form
     {
-        // Fields
         private Button button1;
         private Button button2;
         private Container components = null;
@@ -723,9 +722,7 @@ namespace MySmsSdk
             {
                 // The button caption doubles as the connection state: "连接" means not connected, so
                 // a click connects; any other caption means connected, so a click disconnects.
-                string strA = "连接";
-                string text = this.LinkUp.Text;
-                if (text == strA)
+                if (this.LinkUp.Text == "连接")
                 {
                     // The gateway mode is switched on before Sms_Connect so it applies to this
                     // connection; an unchecked box makes no call here.
@@ -858,8 +855,7 @@ namespace MySmsSdk
             }
             else
             {
-                int num6 = num5;
-                switch (num6)
+                switch (num5)
                 {
                     case -1:
                         str3 = "接口未初始化!!";
@@ -928,8 +924,7 @@ namespace MySmsSdk
             }
             else
             {
-                int num6 = num5;
-                switch (num6)
+                switch (num5)
                 {
                     case -1:
                         str3 = "接口未初始化!!";
@@ -997,8 +992,7 @@ namespace MySmsSdk
             }
             else
             {
-                int num6 = num5;
-                switch (num6)
+                switch (num5)
                 {
                     case -1:
                         str3 = "接口未初始化!!";
@@ -1030,9 +1024,8 @@ namespace MySmsSdk
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string text = this.tbx.Text;
             // An empty or non-numeric ID only prompts instead of throwing out of the handler.
-            if (!int.TryParse(text, out int num))
+            if (!int.TryParse(this.tbx.Text, out int num))
             {
                 MessageBox.Show("请输入正确的短信ID！！");
                 return;
@@ -1047,8 +1040,7 @@ namespace MySmsSdk
             }
             else
             {
-                int num2 = lSmsID;
-                switch (num2)
+                switch (lSmsID)
                 {
                     case -1:
                         str2 = "接口未初始化!!";
@@ -1091,8 +1083,7 @@ namespace MySmsSdk
                 }
                 else
                 {
-                    int num2 = num;
-                    switch (num2)
+                    switch (num)
                     {
                         case -1:
                             strA = "接口未初始化!!";
@@ -1134,10 +1125,9 @@ namespace MySmsSdk
             string pMsg = this.pMsgSend.Text;
             int lSmsID = -4;
             int lRet = include.Sms_Send(pMobile, pMsg, out lSmsID);
-            int num4 = lSmsID;
             // Only this handler stores into htISmsID, under the single key "lSmsID", so each send
             // overwrites the previous ID.
-            this.htISmsID["lSmsID"] = num4;
+            this.htISmsID["lSmsID"] = lSmsID;
             string str3 = "";
             // A non-negative lRet is the number of messages this send produced, as the success
             // text shows; only this handler refreshes the balance afterwards.
@@ -1149,8 +1139,7 @@ namespace MySmsSdk
             }
             else
             {
-                int num6 = lRet;
-                switch (num6)
+                switch (lRet)
                 {
                     case -1:
                         str3 = "接口未初始化!!";
@@ -1180,8 +1169,7 @@ namespace MySmsSdk
             }
             // Runs on success and on failure alike, so label13 always shows whatever ID came back
             // from the last send.
-            string str5 = this.htISmsID["lSmsID"].ToString();
-            this.label13.Text = str5;
+            this.label13.Text = this.htISmsID["lSmsID"].ToString();
         }
 
         private void send2_Click(object sender, EventArgs e)
@@ -1198,8 +1186,7 @@ namespace MySmsSdk
             }
             else
             {
-                int num4 = lRet;
-                switch (num4)
+                switch (lRet)
                 {
                     case -1:
                         str4 = "接口未初始化!!";
@@ -1246,8 +1233,7 @@ namespace MySmsSdk
             }
             else
             {
-                int num4 = lRet;
-                switch (num4)
+                switch (lRet)
                 {
                     case -1:
                         str5 = "接口未初始化!!";
