@@ -781,9 +781,9 @@ namespace MySmsSdk
                     }
                     // The balance is queried and shown whatever lRet was, including after a failed
                     // connect.
-                    int num6 = include.Sms_KYSms();
-                    this.SmsCount.Text = Convert.ToString(num6);
-                    MessageBox.Show(str7 + "可用短信数量 ： " + num6);
+                    int lSmsCount = include.Sms_KYSms();
+                    this.SmsCount.Text = Convert.ToString(lSmsCount);
+                    MessageBox.Show(str7 + "可用短信数量 ： " + lSmsCount);
                     return;
                 }
                 // Disconnecting clears the credentials, so reconnecting needs them typed again and
@@ -809,15 +809,15 @@ namespace MySmsSdk
 
         private void btnEx_Click(object sender, EventArgs e)
         {
-            string text = this.tbTel.Text;
-            string str2 = this.tbMsg.Text;
-            // Passed as the item count to Sms_SendEx, so it has to stay equal to
-            // destination.Length or the native side would read past or short of the block.
-            int num = 2;
+            string pMobile = this.tbTel.Text;
+            string pMsg = this.tbMsg.Text;
+            // Passed as the item count to Sms_SendEx and used as the array's size, so the native
+            // side reads exactly the block built below.
+            int lCount = 2;
             int lUdhAndMsgFlag = 1;
-            include.SmsSend[] destination = new include.SmsSend[2];
-            destination[0].szMobile = text;
-            destination[0].szMsg = str2;
+            include.SmsSend[] destination = new include.SmsSend[lCount];
+            destination[0].szMobile = pMobile;
+            destination[0].szMsg = pMsg;
             // SmsSend is a value type (its fields are set on a fresh array element without
             // construction), so this copies the first entry and both entries carry the same mobile
             // number and text.
@@ -835,7 +835,7 @@ namespace MySmsSdk
                 Marshal.StructureToPtr(destination[index], ptr2, false);
                 index++;
             }
-            int num5 = include.Sms_SendEx(ptr, num, lUdhAndMsgFlag);
+            int lRet = include.Sms_SendEx(ptr, lCount, lUdhAndMsgFlag);
             // Reads each element back after the call so that lSmsID, filled in on the native side,
             // reaches the managed array; the success message below depends on this.
             int index1 = 0;
@@ -849,13 +849,13 @@ namespace MySmsSdk
             // PtrToStructure reading released memory.
             Marshal.FreeCoTaskMem(ptr);
             string str3 = "";
-            if (num5 >= 0)
+            if (lRet >= 0)
             {
                 MessageBox.Show("发送成功！！如果没有收到可能是因为帐号到期或帐号余额不足！\n短信ID" + destination[0].lSmsID + "/" + destination[1].lSmsID);
             }
             else
             {
-                switch (num5)
+                switch (lRet)
                 {
                     case -1:
                         str3 = "接口未初始化!!";
@@ -891,13 +891,13 @@ namespace MySmsSdk
         /// </summary>
         private void btnEx2_Click(object sender, EventArgs e)
         {
-            string text = this.tbEx2.Text;
-            string str2 = this.tbxEx2.Text;
-            int num = 2;
+            string pMobile = this.tbEx2.Text;
+            string pMsg = this.tbxEx2.Text;
+            int lCount = 2;
             int lUdhAndMsgFlag = 1;
-            include.SmsSend2[] destination = new include.SmsSend2[2];
-            destination[0].szMobile = text;
-            destination[0].szMsg = str2;
+            include.SmsSend2[] destination = new include.SmsSend2[lCount];
+            destination[0].szMobile = pMobile;
+            destination[0].szMsg = pMsg;
             destination[1] = destination[0];
             int length = Marshal.SizeOf(destination[0]);
             IntPtr ptr = Marshal.AllocCoTaskMem(length * destination.Length);
@@ -908,7 +908,7 @@ namespace MySmsSdk
                 Marshal.StructureToPtr(destination[index], ptr2, false);
                 index++;
             }
-            int num5 = include.Sms_SendEx2(ptr, num, lUdhAndMsgFlag);
+            int lRet = include.Sms_SendEx2(ptr, lCount, lUdhAndMsgFlag);
             int index1 = 0;
             while (index1 < destination.Length)
             {
@@ -918,13 +918,13 @@ namespace MySmsSdk
             }
             Marshal.FreeCoTaskMem(ptr);
             string str3 = "";
-            if (num5 >= 0)
+            if (lRet >= 0)
             {
                 MessageBox.Show("发送成功！！如果没有收到可能是因为帐号到期或帐号余额不足！\n短信ID" + destination[0].lSmsID + "/" + destination[1].lSmsID);
             }
             else
             {
-                switch (num5)
+                switch (lRet)
                 {
                     case -1:
                         str3 = "接口未初始化!!";
@@ -959,13 +959,13 @@ namespace MySmsSdk
         /// </summary>
         private void btnEx3_Click(object sender, EventArgs e)
         {
-            string text = this.tbEx3.Text;
-            string str2 = this.tbxEx3.Text;
-            int num = 2;
+            string pMobile = this.tbEx3.Text;
+            string pMsg = this.tbxEx3.Text;
+            int lCount = 2;
             int lUdhAndMsgFlag = 1;
-            include.SmsSend3[] destination = new include.SmsSend3[2];
-            destination[0].szMobile = text;
-            destination[0].szMsg = str2;
+            include.SmsSend3[] destination = new include.SmsSend3[lCount];
+            destination[0].szMobile = pMobile;
+            destination[0].szMsg = pMsg;
             destination[1] = destination[0];
             int length = Marshal.SizeOf(destination[0]);
             IntPtr ptr = Marshal.AllocCoTaskMem(length * destination.Length);
@@ -976,7 +976,7 @@ namespace MySmsSdk
                 Marshal.StructureToPtr(destination[index], ptr2, false);
                 index++;
             }
-            int num5 = include.Sms_SendEx3(ptr, num, lUdhAndMsgFlag);
+            int lRet = include.Sms_SendEx3(ptr, lCount, lUdhAndMsgFlag);
             int index1 = 0;
             while (index1 < destination.Length)
             {
@@ -986,13 +986,13 @@ namespace MySmsSdk
             }
             Marshal.FreeCoTaskMem(ptr);
             string str3 = "";
-            if (num5 >= 0)
+            if (lRet >= 0)
             {
                 MessageBox.Show("发送成功！！如果没有收到可能是因为帐号到期或帐号余额不足！\n短信ID" + destination[0].lSmsID + "/" + destination[1].lSmsID);
             }
             else
             {
-                switch (num5)
+                switch (lRet)
                 {
                     case -1:
                         str3 = "接口未初始化!!";
@@ -1025,22 +1025,22 @@ namespace MySmsSdk
         private void button1_Click(object sender, EventArgs e)
         {
             // An empty or non-numeric ID only prompts instead of throwing out of the handler.
-            if (!int.TryParse(this.tbx.Text, out int num))
+            if (!int.TryParse(this.tbx.Text, out int lSmsID))
             {
                 MessageBox.Show("请输入正确的短信ID！！");
                 return;
             }
-            int lSmsID = include.Sms_Status(num);
+            int lRet = include.Sms_Status(lSmsID);
             string str2 = "";
             // A non-negative result is a status value and is shown raw; negative values are error
             // codes.
-            if (lSmsID >= 0)
+            if (lRet >= 0)
             {
-                MessageBox.Show("发送成功！！返回值：" + lSmsID.ToString());
+                MessageBox.Show("发送成功！！返回值：" + lRet);
             }
             else
             {
-                switch (lSmsID)
+                switch (lRet)
                 {
                     case -1:
                         str2 = "接口未初始化!!";
@@ -1066,14 +1066,14 @@ namespace MySmsSdk
         {
             string pOldPasswd = this.pOldPasswd.Text;
             string pNewPasswd = this.pNewPasswd.Text;
-            string text1 = this.pNewPasswdToo.Text;
+            string pNewPasswdToo = this.pNewPasswdToo.Text;
             // Two empty new-password boxes compare equal, so an empty new password still reaches
             // Sms_ChangePasswd.
-            if (text1 == pNewPasswd)
+            if (pNewPasswdToo == pNewPasswd)
             {
                 string strA = "";
-                int num = include.Sms_ChangePasswd(pOldPasswd, pNewPasswd);
-                if (num >= 0)
+                int lRet = include.Sms_ChangePasswd(pOldPasswd, pNewPasswd);
+                if (lRet >= 0)
                 {
                     // All three boxes are cleared only after the server accepted the change.
                     MessageBox.Show("密码修改成功");
@@ -1083,7 +1083,7 @@ namespace MySmsSdk
                 }
                 else
                 {
-                    switch (num)
+                    switch (lRet)
                     {
                         case -1:
                             strA = "接口未初始化!!";
@@ -1133,8 +1133,8 @@ namespace MySmsSdk
             // text shows; only this handler refreshes the balance afterwards.
             if (lRet >= 0)
             {
-                int num5 = include.Sms_KYSms();
-                this.SmsCount.Text = Convert.ToString(num5);
+                int lSmsCount = include.Sms_KYSms();
+                this.SmsCount.Text = Convert.ToString(lSmsCount);
                 MessageBox.Show("发送成功 此次操作所发送的短信数量为 " + lRet + " 条");
             }
             else

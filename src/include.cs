@@ -86,17 +86,17 @@ namespace MySmsSdk
         public static extern int Sms_Send3(string pSendExNum, string pMobile, string pMsg, string pTimer, out int lSmsID);
 
         /// <summary>
-        /// The batch calls take a block of num items laid end to end, as SmsSend (SmsSend2,
+        /// The batch calls take a block of lCount items laid end to end, as SmsSend (SmsSend2,
         /// SmsSend3) lays them out.
         /// </summary>
         [DllImport(SmsSdk)]
-        public static extern int Sms_SendEx(IntPtr ptr, int num, int lUdhAndMsgFlag);
+        public static extern int Sms_SendEx(IntPtr ptr, int lCount, int lUdhAndMsgFlag);
 
         [DllImport(SmsSdk)]
-        public static extern int Sms_SendEx2(IntPtr ptr, int num, int lUdhAndMsgFlag);
+        public static extern int Sms_SendEx2(IntPtr ptr, int lCount, int lUdhAndMsgFlag);
 
         [DllImport(SmsSdk)]
-        public static extern int Sms_SendEx3(IntPtr ptr, int num, int lUdhAndMsgFlag);
+        public static extern int Sms_SendEx3(IntPtr ptr, int lCount, int lUdhAndMsgFlag);
 
         /// <summary>
         /// The status of a message: non-negative, or -1 not connected, -2 time-out, -3 not found.

@@ -245,19 +245,19 @@ int Sms_Send3(const char *pSendExNum, const char *pMobile, const char *pMsg, con
 }
 
 /* The UDH flag only tells how the real gateway splits long texts; nothing here needs it. */
-int Sms_SendEx(SmsItem *ptr, int num, int lUdhAndMsgFlag)
+int Sms_SendEx(SmsItem *ptr, int lCount, int lUdhAndMsgFlag)
 {
-    return send_batch(ptr, num);
+    return send_batch(ptr, lCount);
 }
 
-int Sms_SendEx2(SmsItem *ptr, int num, int lUdhAndMsgFlag)
+int Sms_SendEx2(SmsItem *ptr, int lCount, int lUdhAndMsgFlag)
 {
-    return send_batch(ptr, num);
+    return send_batch(ptr, lCount);
 }
 
-int Sms_SendEx3(SmsItem *ptr, int num, int lUdhAndMsgFlag)
+int Sms_SendEx3(SmsItem *ptr, int lCount, int lUdhAndMsgFlag)
 {
-    return send_batch(ptr, num);
+    return send_batch(ptr, lCount);
 }
 
 int Sms_Status(int lSmsID)
