@@ -7,7 +7,7 @@ namespace MySmsSdk.Tests
     using Xunit;
 
     /// <summary>
-    /// Drives the main window as a user does, one job or error branch a test.
+    /// Drives the main window as a user does, one feature or error branch a test.
     /// </summary>
     public class MySmsSdkTests
     {
